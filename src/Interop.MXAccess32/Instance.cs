@@ -293,6 +293,27 @@ namespace Interop.MXAccess32
 		}
 
 
+		event _ILMXProxyServerEvents_OnDataChangeEventHandler _ILMXProxyServerEvents_Event.OnDataChange
+		{
+			add { add_OnDataChange(value); }
+			remove { remove_OnDataChange(value); }
+		}
+
+
+		event _ILMXProxyServerEvents_OnWriteCompleteEventHandler _ILMXProxyServerEvents_Event.OnWriteComplete
+		{
+			add { add_OnWriteComplete(value); }
+			remove { remove_OnWriteComplete(value); }
+		}
+
+
+		event _ILMXProxyServerEvents_OperationCompleteEventHandler _ILMXProxyServerEvents_Event.OperationComplete
+		{
+			add { add_OperationComplete(value); }
+			remove { remove_OperationComplete(value); }
+		}
+
+
 		public _ILMXProxyServerEvents_EventProvider(object container)
 		{
             this.m_wkConnectionPointContainer = new System.WeakReference(((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)container), false);
@@ -451,6 +472,13 @@ namespace Interop.MXAccess32
 				if (lockTaken)
 					System.Threading.Monitor.Exit(this);
 			}
+		}
+
+
+		event _ILMXProxyServerEvents2_OnBufferedDataChangeEventHandler _ILMXProxyServerEvents2_Event.OnBufferedDataChange
+		{
+			add { add_OnBufferedDataChange(value); }
+			remove { remove_OnBufferedDataChange(value); }
 		}
 
 
