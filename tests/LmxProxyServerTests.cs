@@ -55,6 +55,9 @@ public class LmxProxyServerTests : IDisposable
         server.Unregister(handle);
         Assert.Throws<COMException>(() => server.AddItem(handle, "Connect.Level"));
         other.Unregister(otherHandle);
+        // The server's version-five vtable extends version four's, so early-bound calls keep their slots.
+        foreach (var method in typeof(ILMXProxyServer4).GetMethods())
+            Assert.Equal(Marshal.GetComSlotForMethodInfo(method), Marshal.GetComSlotForMethodInfo(typeof(ILMXProxyServer5).GetMethod(method.Name)));
     }
 
     [Fact]

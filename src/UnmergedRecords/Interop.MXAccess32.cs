@@ -207,14 +207,6 @@ namespace Interop.MXAccess32
     {
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispId(1611005952)]
-        int AddBufferedItem([System.Runtime.InteropServices.In] int hLMXServerHandle, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strItemDef, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strItemCtxt);
-        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        [System.Runtime.InteropServices.DispId(1611005953)]
-        void SetBufferedUpdateInterval([System.Runtime.InteropServices.In] int hLMXServerHandle, [System.Runtime.InteropServices.In] int lUpdateInterval);
-        
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1610743808)]
         int Register([System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pClientName);
         
@@ -277,6 +269,14 @@ namespace Interop.MXAccess32
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         [System.Runtime.InteropServices.DispId(1610940420)]
         void AdviseSupervisory([System.Runtime.InteropServices.In] int hLMXServerHandle, [System.Runtime.InteropServices.In] int hItem);
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(1611005952)]
+        int AddBufferedItem([System.Runtime.InteropServices.In] int hLMXServerHandle, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strItemDef, [System.Runtime.InteropServices.In, System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string strItemCtxt);
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.InteropServices.DispId(1611005953)]
+        void SetBufferedUpdateInterval([System.Runtime.InteropServices.In] int hLMXServerHandle, [System.Runtime.InteropServices.In] int lUpdateInterval);
     }
     
     [System.Runtime.InteropServices.ComImport, System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate), System.Runtime.InteropServices.Guid("C30B52F5-2CB5-4760-AF0A-3A344A7EB5DC"), System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None), System.Runtime.InteropServices.ComSourceInterfaces("Interop.MXAccess32._ILMXProxyServerEvents" +
