@@ -16,12 +16,12 @@ namespace Interop.MXAccess32
 		public int m_dwCookie;
 
 
-		public void OnDataChange(int a, int b, object c, int d, object e, ref MXSTATUS_PROXY[] f)
+		public void OnDataChange(int hLMXServerHandle, int phItemHandle, object pvItemValue, int pwItemQuality, object pftItemTimeStamp, ref MXSTATUS_PROXY[] pVars)
 		{
 
 			if ((m_OnDataChangeDelegate != null))
 			{
-                m_OnDataChangeDelegate.Invoke(a, b, c, d, e, ref f);
+                m_OnDataChangeDelegate.Invoke(hLMXServerHandle, phItemHandle, pvItemValue, pwItemQuality, pftItemTimeStamp, ref pVars);
 				return;
 			}
 		}
@@ -29,12 +29,12 @@ namespace Interop.MXAccess32
 		public _ILMXProxyServerEvents_OnDataChangeEventHandler m_OnDataChangeDelegate;
 
 
-		public void OnWriteComplete(int a, int b, ref MXSTATUS_PROXY[] c)
+		public void OnWriteComplete(int hLMXServerHandle, int phItemHandle, ref MXSTATUS_PROXY[] pVars)
 		{
 
 			if ((m_OnWriteCompleteDelegate != null))
 			{
-                m_OnWriteCompleteDelegate.Invoke(a, b, ref c);
+                m_OnWriteCompleteDelegate.Invoke(hLMXServerHandle, phItemHandle, ref pVars);
 				return;
 			}
 		}
@@ -42,12 +42,12 @@ namespace Interop.MXAccess32
 		public _ILMXProxyServerEvents_OnWriteCompleteEventHandler m_OnWriteCompleteDelegate;
 
 
-		public void OperationComplete(int a, int b, ref MXSTATUS_PROXY[] c)
+		public void OperationComplete(int hLMXServerHandle, int phItemHandle, ref MXSTATUS_PROXY[] pVars)
 		{
 
 			if ((m_OperationCompleteDelegate != null))
 			{
-                m_OperationCompleteDelegate.Invoke(a, b, ref c);
+                m_OperationCompleteDelegate.Invoke(hLMXServerHandle, phItemHandle, ref pVars);
 				return;
 			}
 		}
@@ -364,12 +364,12 @@ namespace Interop.MXAccess32
 		public int m_dwCookie;
 
 
-		public void OnBufferedDataChange(int a, int b, MxDataType c, object d, object e, object f, ref MXSTATUS_PROXY[] g)
+		public void OnBufferedDataChange(int hLMXServerHandle, int phItemHandle, MxDataType dtDataType, object pvItemValue, object pwItemQuality, object pftItemTimeStamp, ref MXSTATUS_PROXY[] pVars)
 		{
 
 			if ((m_OnBufferedDataChangeDelegate != null))
 			{
-                m_OnBufferedDataChangeDelegate.Invoke(a, b, c, d, e, f, ref g);
+                m_OnBufferedDataChangeDelegate.Invoke(hLMXServerHandle, phItemHandle, dtDataType, pvItemValue, pwItemQuality, pftItemTimeStamp, ref pVars);
 				return;
 			}
 		}
