@@ -79,7 +79,7 @@ namespace Interop.MXAccess32
 
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ConnectionPoint, out pCP);
 
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)((System.Object)pCP);
+			this.m_ConnectionPoint = pCP;
 
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
@@ -399,7 +399,7 @@ namespace Interop.MXAccess32
 
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ConnectionPoint, out pCP);
 
-			this.m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)((System.Object)pCP);
+			this.m_ConnectionPoint = pCP;
 
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
