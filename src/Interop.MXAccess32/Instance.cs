@@ -75,7 +75,7 @@ namespace Interop.MXAccess32
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-			System.Guid IID_ConnectionPoint = new System.Guid(new byte[] {182, 153, 130, 132, 97, 221, 13, 74, 163, 4, 57, 71, 165, 100, 184, 156});
+			System.Guid IID_ConnectionPoint = typeof(_ILMXProxyServerEvents).GUID;
 
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ConnectionPoint, out pCP);
 
@@ -395,7 +395,7 @@ namespace Interop.MXAccess32
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-			System.Guid IID_ConnectionPoint = new System.Guid(new byte[] {196, 111, 10, 199, 239, 9, 49, 79, 136, 116, 160, 73, 254, 232, 122, 149});
+			System.Guid IID_ConnectionPoint = typeof(_ILMXProxyServerEvents2).GUID;
 
             ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref IID_ConnectionPoint, out pCP);
 
